@@ -342,10 +342,11 @@ namespace ImageSave
 
                 // ドロップ先のインデックス
                 int targetIndex = listView1.Items.IndexOf(_itemAfter);
-                // -1 means no item under the cursor, treated as a drop below the last row.
+                // -1 means no item under the cursor: a drop below the last row moves the note to
+                // the last position, Count - 1, so cstmsrt stays 0..Count-1.
                 if (targetIndex == -1)
                 {
-                    targetIndex = listView1.Items.Count; // アイテム無しはカラムヘッダーの下部分にドロップしている
+                    targetIndex = listView1.Items.Count - 1; // アイテム無しはカラムヘッダーの下部分にドロップしている
                 }
 
                 // 移動先と移動元の添え字大小関係で、ハンデリングを変更する。
