@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public class OleDbConnection
+    internal class OleDbConnection
     {
         private string connectionString;
         internal readonly SqliteConnection Sqlite = new SqliteConnection();
@@ -47,7 +47,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public class OleDbDataAdapter
+    internal class OleDbDataAdapter
     {
         internal readonly SqliteDataAdapter Sqlite;
 
@@ -67,7 +67,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public class OleDbCommandBuilder
+    internal class OleDbCommandBuilder
     {
         private readonly SqliteCommandBuilder sqlite;
 
