@@ -69,11 +69,11 @@ namespace System.Data.OleDb
 
     internal class OleDbCommandBuilder
     {
-        private readonly SqliteCommandBuilder sqlite;
-
+        // The SQLite builder registers itself with the adapter, which then derives its INSERT,
+        // UPDATE and DELETE commands from it; nothing here needs to keep it.
         public OleDbCommandBuilder(OleDbDataAdapter adapter)
         {
-            sqlite = new SqliteCommandBuilder(adapter.Sqlite);
+            new SqliteCommandBuilder(adapter.Sqlite);
         }
     }
 }
