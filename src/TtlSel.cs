@@ -27,7 +27,7 @@ namespace ImageSave
         private void TtlSel_Load(object sender, EventArgs e)
         {
             listBox1.Font = Ft;
-            // The names of tblPrnt in ID order; the value of each entry is its list ID.
+            //tblPrntのタイトルをID順に表示（各項目の値はリストのID）
             listBox1.DisplayMember = "name";
             listBox1.ValueMember = "ID";
             listBox1.DataSource = new DataView(frmMain.tblPrnt, "", "ID ASC", DataViewRowState.CurrentRows);

@@ -58,8 +58,8 @@ public class MailTests
 
     static Main StartWithSettings(string smtp, int port, string mail1)
     {
-        Ui.NewData("UPDATE tblPass SET smtp = '" + smtp + "', portno = " + port + ", mail1 = '" + mail1 +
-            "', mail2 = 'two@example.com', mail3 = 'three@example.com';");
+        Ui.NewData("UPDATE tblPass SET smtp = @p0, portno = @p1, mail1 = @p2, mail2 = 'two@example.com', mail3 = 'three@example.com';",
+            smtp, port, mail1);
         Main main = Ui.Start();
         Ui.Get<TextBox>(main, "textBoxTtl").Text = "買い物";
         Ui.Add(main, "牛乳", important: true);

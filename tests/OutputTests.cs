@@ -98,7 +98,7 @@ public class OutputTests
     [InlineData(1, FontStyle.Italic)]
     public void FontsetReadsTheStyleCode(int code, FontStyle style)
     {
-        Ui.NewData("UPDATE tblPass SET fontname = 'DejaVu Sans', fontsize = 10, fontstyle = " + code + ";");
+        Ui.NewData("UPDATE tblPass SET fontname = 'DejaVu Sans', fontsize = 10, fontstyle = @p0;", code);
         Ui.Run(() =>
         {
             Main main = Ui.Start();

@@ -35,22 +35,24 @@ static class Ui
         if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
     }
 
-    // A fresh elist.mdb from elist.sql in a folder of its own, which becomes the DataDirectory.
-    public static string NewData(string extraSql = "")
+    // A fresh elist.mdb from elist.sql in a folder of its own, which becomes the DataDirectory;
+    // extraSql takes its values as @p0, @p1, ...
+    public static string NewData(string extraSql = "", params object[] values)
     {
         string dir = Path.Combine(Path.GetTempPath(), "elist-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        Sql(dir, File.ReadAllText("elist.sql") + extraSql);
+        Sql(dir, File.ReadAllText("elist.sql") + extraSql, values);
         AppDomain.CurrentDomain.SetData("DataDirectory", dir);
         return dir;
     }
 
-    public static List<object[]> Sql(string dir, string sql)
+    public static List<object[]> Sql(string dir, string sql, params object[] values)
     {
         List<object[]> rows = new List<object[]>();
         using (SqliteConnection c = new SqliteConnection("Data Source=" + Path.Combine(dir, "elist.mdb")))
         using (SqliteCommand cmd = new SqliteCommand(sql, c))
         {
+            for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
             c.Open();
             using (SqliteDataReader r = cmd.ExecuteReader())
                 while (r.Read())
