@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -30,17 +31,46 @@ public class HelpTests
     [Fact]
     public void HelpWithoutElisthelpTxtInTheCurrentDirectorySaysSo()
     {
+        Assert.Equal(new[] { "ヘルプファイルがなく、開けません" }, HelpIn(Ui.NewData(), Ui.Ok));
+    }
+
+    [Fact]
+    public void HelpOpensElisthelpTxtInTheCurrentDirectoryWithoutAMessage()
+    {
         string dir = Ui.NewData();
+        File.WriteAllText(Path.Combine(dir, "elisthelp.txt"), "使い方");
+        // An empty folder for the desktop's data and a browser that fails: xdg-open finds no
+        // program to open the file with and ends at once.
+        string[] names = { "XDG_DATA_HOME", "XDG_DATA_DIRS", "BROWSER" };
+        string[] before = names.Select(Environment.GetEnvironmentVariable).ToArray();
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
+        Environment.SetEnvironmentVariable("XDG_DATA_DIRS", dir);
+        Environment.SetEnvironmentVariable("BROWSER", "false");
+        try
+        {
+            Assert.Empty(HelpIn(dir));
+        }
+        finally
+        {
+            for (int i = 0; i < names.Length; i++) Environment.SetEnvironmentVariable(names[i], before[i]);
+        }
+    }
+
+    // Chooses 使い方 with dir as the current directory; returns what the windows that it opened said.
+    static List<string> HelpIn(string dir, params Action<Form>[] steps)
+    {
         string current = Directory.GetCurrentDirectory();
         Directory.SetCurrentDirectory(dir);
         try
         {
+            List<string> said = null;
             Ui.Run(() =>
             {
                 Main main = Ui.Start();
-                Assert.Equal(new[] { "ヘルプファイルがなく、開けません" }, Ui.Answer(() => Ui.Click(main, "使い方ToolStripMenuItem1"), Ui.Ok));
+                said = Ui.Answer(() => Ui.Click(main, "使い方ToolStripMenuItem1"), steps);
                 main.Close();
             });
+            return said;
         }
         finally
         {
