@@ -43,9 +43,8 @@ public class HelpTests
         // program to open the file with and ends at once.
         string[] names = { "XDG_DATA_HOME", "XDG_DATA_DIRS", "BROWSER" };
         string[] before = names.Select(Environment.GetEnvironmentVariable).ToArray();
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
-        Environment.SetEnvironmentVariable("XDG_DATA_DIRS", dir);
-        Environment.SetEnvironmentVariable("BROWSER", "false");
+        string[] values = { dir, dir, "false" };
+        for (int i = 0; i < names.Length; i++) Environment.SetEnvironmentVariable(names[i], values[i]);
         try
         {
             Assert.Empty(HelpIn(dir));
