@@ -120,6 +120,7 @@ namespace ImageSave
                 ErrorEnd = 1;
                 MessageBox.Show("すでにアプリケーションが起動しています。");
                 this.Close();
+                return;
             }
 
             //接続を開く
@@ -610,6 +611,7 @@ namespace ImageSave
                 Rectangle imgRect = new Rectangle(e.Bounds.X + 5, e.Bounds.Y + 1, e.Bounds.Height - 2, e.Bounds.Height - 2);
                 e.Graphics.DrawImage(global::ImageSave.Properties.Resources.Serious,
                      imgRect, 0, 0, 16, 16, System.Drawing.GraphicsUnit.Pixel, imgAttr);
+                imgAttr.Dispose();
             }
 
             if (e.Header.Index == 2 && Convert.ToBoolean(dView[e.Item.Index]["complt"].ToString()))
@@ -622,9 +624,10 @@ namespace ImageSave
                 Rectangle imgRect = new Rectangle(e.Bounds.X + 5, e.Bounds.Y + 1, e.Bounds.Height - 2, e.Bounds.Height - 2);
                 e.Graphics.DrawImage(global::ImageSave.Properties.Resources.SuccessComplete,
                     imgRect, 0, 0, 16, 16, System.Drawing.GraphicsUnit.Pixel, imgAttr);
+                imgAttr.Dispose();
             }
 
-
+            sf.Dispose();
 
 
         }
