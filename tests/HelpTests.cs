@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ImageSave;
 using Xunit;
 
-// Job 15: ヘルプ (使い方 and バージョン情報).
+// ヘルプ (使い方 and バージョン情報).
 public class HelpTests
 {
     [Fact]

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ImageSave;
 using Xunit;
 
-// Job 9: lists (titles), and the TtlSel dialog in which 開く picks one.
+// Lists (titles), and the TtlSel dialog in which 開く picks one.
 public class ListTests
 {
     [Fact]

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 using ImageSave;
 using Xunit;
 
-// Jobs 12 and 14: メール送信 through an SMTP server on this machine, and メール設定.
+// メール送信 through an SMTP server on this machine, and メール設定.
 public class MailTests
 {
     // A small SMTP server on 127.0.0.1 that takes one connection and returns the message sent.

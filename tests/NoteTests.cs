@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ImageSave;
 using Xunit;
 
-// Jobs 2 to 8: the notes of a list, and the positions (cstmsrt) that add, delete, undo and drag keep.
+// The notes of a list, and the positions (cstmsrt) that add, delete, undo and drag keep.
 public class NoteTests
 {
     static void WithNotes(Action<Main> test, params string[] notes)

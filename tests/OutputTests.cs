@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using ImageSave;
 using Xunit;
 
-// Jobs 10, 11 and 13: CSV出力, クリップボード出力 and フォント.
+// CSV出力, クリップボード出力 and フォント.
 public class OutputTests
 {
     // Fills in the file name of the save dialog and presses its Save button.

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ImageSave;
 using Xunit;
 
-// Jobs 1 and 16: start, and close with the settings and the tables written back.
+// Start, and close with the settings and the tables written back.
 public class StartCloseTests
 {
     [Fact]
