@@ -206,7 +206,7 @@ namespace ImageSave
             // for a 1920x1080 screen and a 527x600 form it lands at (646, 220).
             Location = new Point((iw - this.Width) / 2 - 50, (ih - this.Height) / 2 - 20);
 
-            DataRow drPrnt, drPass2;
+            DataRow drPrnt;
             // With no lists yet, list 0 titled 無題 is created so pID always resolves to a row in
             // tblPrnt.
             if (tblPrnt.Rows.Count == 0)
@@ -220,10 +220,9 @@ namespace ImageSave
             }
             else
             {
-                drPass2 = tblPass.Rows[0];
                 // crrntid is the list shown when the app was last closed; it must match an
                 // existing tblPrnt ID or drPrnt is null.
-                pID = Convert.ToInt32(drPass2["crrntid"]);
+                pID = Convert.ToInt32(drPass["crrntid"]);
                 drPrnt = tblPrnt.Rows.Find(pID);
                 textBoxTtl.Text = drPrnt["name"].ToString();
             }
@@ -309,12 +308,10 @@ namespace ImageSave
             dView = new DataView(tblIS, "pID=" + pID.ToString(), sSort, DataViewRowState.CurrentRows);
             for (Int32 i = 0; i < dView.Count; i++)
             {
-                String memo, ymd, kro;
-                memo = ymd = kro = "";
-                memo = dView[i]["mem"].ToString();
+                String memo = dView[i]["mem"].ToString();
                 // The two empty sub-items reserve the 重要 and 済み columns, whose marks are painted
                 // in DrawSubItem.
-                ListViewItem lvi = new ListViewItem(new string[] { memo, ymd, kro });
+                ListViewItem lvi = new ListViewItem(new string[] { memo, "", "" });
                 listView1.Items.Add(lvi);
             }
         }
@@ -513,7 +510,7 @@ namespace ImageSave
 
         private void listView1_ItemDrag(object sender, ItemDragEventArgs e)
         {
-            listView1.DoDragDrop((ListViewItem)e.Item, DragDropEffects.Move);
+            listView1.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void listView1_DragOver(object sender, DragEventArgs e)
@@ -581,11 +578,11 @@ namespace ImageSave
             if (!e.Item.Selected)
             {
                 // Done is painted after important, so a note with both flags shows green.
-                if (Convert.ToBoolean(dView[e.Item.Index]["imptnt"].ToString()))
+                if (Convert.ToBoolean(dView[e.Item.Index]["imptnt"]))
                 {
                     e.Graphics.FillRectangle(Brushes.Pink, Rect3);
                 }
-                if (Convert.ToBoolean(dView[e.Item.Index]["complt"].ToString()))
+                if (Convert.ToBoolean(dView[e.Item.Index]["complt"]))
                 {
                     e.Graphics.FillRectangle(Brushes.PaleGreen, Rect3);
                 }
@@ -599,7 +596,7 @@ namespace ImageSave
             }
 
             // Header index 1 is the 重要 column because columnHeader3 is added second.
-            if (e.Header.Index == 1 && Convert.ToBoolean(dView[e.Item.Index]["imptnt"].ToString()))
+            if (e.Header.Index == 1 && Convert.ToBoolean(dView[e.Item.Index]["imptnt"]))
             {
                 //次に、 ImageAttributes を作成し、色を表すズクスクラスを Color
                 //構造体を使って表し、カラー キー(RGB値)を作成する
@@ -614,7 +611,7 @@ namespace ImageSave
                 imgAttr.Dispose();
             }
 
-            if (e.Header.Index == 2 && Convert.ToBoolean(dView[e.Item.Index]["complt"].ToString()))
+            if (e.Header.Index == 2 && Convert.ToBoolean(dView[e.Item.Index]["complt"]))
             {
                 //次に、 ImageAttributes を作成し、色を表すズクスクラスを Color
                 //構造体を使って表し、カラー キー(RGB値)を作成する
