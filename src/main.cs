@@ -595,11 +595,10 @@ namespace ImageSave
                 e.Graphics.DrawString(e.SubItem.Text, listView1.Font, Brushes.White, Rect2, sf);
             }
 
-            // Header index 1 is the 重要 column because columnHeader3 is added second.
-            if (e.Header.Index == 1 && Convert.ToBoolean(dView[e.Item.Index]["imptnt"]))
+            if (e.Header.Index == columnHeader3.Index && Convert.ToBoolean(dView[e.Item.Index]["imptnt"]))
             {
-                //次に、 ImageAttributes を作成し、色を表すズクスクラスを Color
-                //構造体を使って表し、カラー キー(RGB値)を作成する
+                //次に、 ImageAttributes を作成し、色を表す Color
+                //構造体を使って、カラー キー(RGB値)を作成する
                 ImageAttributes imgAttr = new ImageAttributes();
                 // Magenta in the icon is made transparent; the 16x16 source is scaled to a square
                 // fitting the row height.
@@ -611,10 +610,10 @@ namespace ImageSave
                 imgAttr.Dispose();
             }
 
-            if (e.Header.Index == 2 && Convert.ToBoolean(dView[e.Item.Index]["complt"]))
+            if (e.Header.Index == columnHeader2.Index && Convert.ToBoolean(dView[e.Item.Index]["complt"]))
             {
-                //次に、 ImageAttributes を作成し、色を表すズクスクラスを Color
-                //構造体を使って表し、カラー キー(RGB値)を作成する
+                //次に、 ImageAttributes を作成し、色を表す Color
+                //構造体を使って、カラー キー(RGB値)を作成する
                 ImageAttributes imgAttr = new ImageAttributes();
                 imgAttr.SetColorKey(Color.Magenta, Color.Magenta);
                 //使用する画像ファイルを指定する
